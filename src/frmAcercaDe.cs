@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace Duty
 {
-	public class frmAcercaDe : System.Windows.Forms.Form
+	public class frmAcercaDe : frmDialogo
 	{
 
 		private System.ComponentModel.IContainer components;

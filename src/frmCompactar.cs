@@ -4,7 +4,7 @@ using JRO;
 
 namespace Duty
 {
-	public class frmCompactar : System.Windows.Forms.Form
+	public class frmCompactar : frmDialogo
 	{
 		private System.ComponentModel.IContainer components;
 		private System.Windows.Forms.GroupBox fraCopia;

@@ -1,0 +1,6 @@
+namespace Duty
+{
+	public class frmCierre : System.Windows.Forms.Form
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace Duty
+{
+	public class frmFecha : System.Windows.Forms.Form
+	{
+	}
+}
