@@ -45,7 +45,7 @@ namespace Duty
 			gtypDatosAplicacion.gstrNombre = "Duty";
 			gtypDatosAplicacion.gstrVersion = "2.1";
 			gtypDatosAplicacion.gdatFecha = new DateTime(2015, 12, 1);
-			gtypDatosAplicacion.gstrEmail = "duty@softwarehouse.example";
+			gtypDatosAplicacion.gstrEmail = "duty@vendor.example";
 			gtypAccesoDatos.gstrBaseDatos = "Tareas.db";
 			gtypAccesoDatos.gstrContrasena = "";
 		}
