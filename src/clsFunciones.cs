@@ -116,6 +116,57 @@ namespace Duty
 				return CrearComando(objConexion, pstrSql, pobjParametros).ExecuteNonQuery();
 		}
 
+		// Escribe las filas añadidas, modificadas y borradas de pdtbDatos en su tabla, en una transacción.
+		// Solo cuentan las columnas que la tabla tiene; una fila nueva no escribe sus valores nulos.
+		public static void GuardarTabla(DataTable pdtbDatos, string pstrTabla, string pstrClave)
+		{
+			List<string> lstColumnas = new List<string>();
+			foreach (DataRow drColumna in ObtenerDatos("PRAGMA table_info(" + pstrTabla + ")").Rows) {
+				if (drColumna["name"].ToString() != pstrClave && pdtbDatos.Columns.Contains(drColumna["name"].ToString()))
+					lstColumnas.Add(drColumna["name"].ToString());
+			}
+			using (SqliteConnection objConexion = AbrirConexion())
+			using (SqliteTransaction objTransaccion = objConexion.BeginTransaction())
+			{
+				foreach (DataRow drFila in pdtbDatos.Rows)
+				{
+					List<object> lstValores = new List<object>();
+					List<string> lstSql = new List<string>();
+					string strSql;
+					if (drFila.RowState == DataRowState.Deleted)
+					{
+						lstValores.Add(drFila[pstrClave, DataRowVersion.Original]);
+						strSql = "DELETE FROM " + pstrTabla + " WHERE " + pstrClave + " = @p0";
+					}
+					else if (drFila.RowState == DataRowState.Added)
+					{
+						foreach (string strColumna in lstColumnas.FindAll(c => drFila[c] != DBNull.Value))
+						{
+							lstSql.Add(strColumna);
+							lstValores.Add(drFila[strColumna]);
+						}
+						strSql = "INSERT INTO " + pstrTabla + " (" + string.Join(", ", lstSql) + ") VALUES (" + string.Join(", ", lstSql.ConvertAll(c => "@p" + lstSql.IndexOf(c))) + ")";
+					}
+					else if (drFila.RowState == DataRowState.Modified)
+					{
+						foreach (string strColumna in lstColumnas)
+						{
+							lstSql.Add(strColumna + " = @p" + lstValores.Count);
+							lstValores.Add(drFila[strColumna]);
+						}
+						lstValores.Add(drFila[pstrClave]);
+						strSql = "UPDATE " + pstrTabla + " SET " + string.Join(", ", lstSql) + " WHERE " + pstrClave + " = @p" + (lstValores.Count - 1);
+					}
+					else
+						continue;
+					SqliteCommand objComando = CrearComando(objConexion, strSql, lstValores.ToArray());
+					objComando.Transaction = objTransaccion;
+					objComando.ExecuteNonQuery();
+				}
+				objTransaccion.Commit();
+			}
+		}
+
 		public static int ObtenerTotal(string pstrSql, params object[] pobjParametros)
 		{
 			return Convert.ToInt32(ObtenerDatos(pstrSql, pobjParametros).Rows[0][0]);

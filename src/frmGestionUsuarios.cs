@@ -1,13 +1,30 @@
-using System.Windows.Forms;
+using System.Data;
 
 namespace Duty
 {
-	public class frmGestionUsuarios : frmDialogo
+	// Usuarios: nombre (obligatorio y único), clave y nivel
+	public class frmGestionUsuarios : frmTabla
 	{
-
-		public DialogResult LoadForm()
+		public frmGestionUsuarios()
 		{
-			return this.ShowDialog();
+			gstrTabla = "Usuarios";
+			gstrClave = "IdUsuario";
+			gintTitulo = 31;
+			gstrObligatorios = new string[] { "Usuario" };
+		}
+
+		protected override DataTable ObtenerDatos()
+		{
+			return clsFunciones.ObtenerDatos("SELECT IdUsuario, Usuario, Clave, Admin, SuperUsuario FROM Usuarios ORDER BY Usuario");
+		}
+
+		protected override void PrepararColumnas()
+		{
+			Columna("IdUsuario", 0);
+			Columna("Usuario", 39);
+			Columna("Clave", 333);
+			Columna("Admin", 38);
+			Columna("SuperUsuario", 37);
 		}
 	}
 }

@@ -88,3 +88,16 @@ INSERT INTO Traducciones (IdTraduccion, Espanol, Ingles) VALUES
 (336, 'Laborable', 'Working day'),
 (337, 'Festivo', 'Holiday'),
 (338, 'Vacaciones', 'Vacation');
+
+INSERT INTO Traducciones (IdTraduccion, Espanol, Ingles) VALUES
+(360, '&Guardar', '&Save'),
+(361, 'El campo {0} es obligatorio', 'The field {0} is required'),
+(362, 'Ya existe un registro con ese valor', 'A record with that value already exists'),
+(363, 'Clave actual', 'Current password'),
+(364, 'Nueva clave', 'New password'),
+(365, 'Repita la nueva clave', 'Repeat the new password'),
+(366, 'La clave actual no es correcta', 'The current password is wrong'),
+(367, 'La nueva clave no puede estar vacía', 'The new password cannot be empty'),
+(368, 'Las dos claves nuevas no coinciden', 'The two new passwords differ'),
+(369, 'La clave se ha cambiado', 'The password has been changed'),
+(370, '&Nuevo', '&New');

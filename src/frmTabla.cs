@@ -1,0 +1,260 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Microsoft.Data.Sqlite;
+
+namespace Duty
+{
+	// Base de los formularios de tabla: una rejilla sobre un DataTable que se edita en el sitio
+	// (Nuevo añade una fila, Supr borra) y Guardar, que escribe los cambios con
+	// clsFunciones.GuardarTabla y vuelve a leer los datos. La fila nueva propia de la rejilla
+	// no se usa: la de Mono descuadra sus filas y falla.
+	public class frmTabla : frmDialogo
+	{
+		private System.ComponentModel.IContainer components;
+		public System.Windows.Forms.DataGridView grdDatos;
+		public System.Windows.Forms.Button cmdNuevo;
+		public System.Windows.Forms.Button cmdGuardar;
+		public System.Windows.Forms.Button cmdSalir;
+		public DataTable dtbDatos;
+		protected string gstrTabla;
+		protected string gstrClave;
+		protected int gintTitulo;
+		protected string[] gstrObligatorios = new string[0];
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && components != null) {
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		private void InitializeComponent()
+		{
+			this.grdDatos = new System.Windows.Forms.DataGridView();
+			this.cmdNuevo = new System.Windows.Forms.Button();
+			this.cmdGuardar = new System.Windows.Forms.Button();
+			this.cmdSalir = new System.Windows.Forms.Button();
+			((System.ComponentModel.ISupportInitialize)(this.grdDatos)).BeginInit();
+			this.SuspendLayout();
+			// 
+			// grdDatos
+			// 
+			this.grdDatos.Font = new System.Drawing.Font("Arial", 9F);
+			this.grdDatos.Location = new System.Drawing.Point(5, 5);
+			this.grdDatos.Size = new System.Drawing.Size(640, 330);
+			this.grdDatos.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+			this.grdDatos.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.RowHeaderSelect;
+			this.grdDatos.AllowUserToAddRows = false;
+			this.grdDatos.AllowUserToDeleteRows = false;
+			this.grdDatos.KeyDown += new System.Windows.Forms.KeyEventHandler(this.grdDatos_KeyDown);
+			this.grdDatos.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.grdDatos_CellClick);
+			// 
+			// cmdNuevo
+			// 
+			this.cmdNuevo.Location = new System.Drawing.Point(166, 343);
+			this.cmdNuevo.Size = new System.Drawing.Size(99, 35);
+			this.cmdNuevo.Click += new System.EventHandler(this.cmdNuevo_Click);
+			// 
+			// cmdGuardar
+			// 
+			this.cmdGuardar.Image = Properties.Resources.aceptar;
+			this.cmdGuardar.Location = new System.Drawing.Point(275, 343);
+			this.cmdGuardar.Size = new System.Drawing.Size(99, 35);
+			this.cmdGuardar.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
+			this.cmdGuardar.Click += new System.EventHandler(this.cmdGuardar_Click);
+			// 
+			// cmdSalir
+			// 
+			this.cmdSalir.Image = Properties.Resources.salir;
+			this.cmdSalir.Location = new System.Drawing.Point(384, 343);
+			this.cmdSalir.Size = new System.Drawing.Size(99, 35);
+			this.cmdSalir.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
+			this.cmdSalir.Click += new System.EventHandler(this.cmdSalir_Click);
+			// 
+			// frmTabla
+			// 
+			this.ClientSize = new System.Drawing.Size(650, 385);
+			this.Controls.Add(this.grdDatos);
+			this.Controls.Add(this.cmdNuevo);
+			this.Controls.Add(this.cmdGuardar);
+			this.Controls.Add(this.cmdSalir);
+			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+			this.MaximizeBox = false;
+			this.MinimizeBox = false;
+			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+			this.Load += new System.EventHandler(this.frmTabla_Load);
+			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmTabla_FormClosing);
+			((System.ComponentModel.ISupportInitialize)(this.grdDatos)).EndInit();
+			this.ResumeLayout(false);
+		}
+
+		public frmTabla()
+		{
+			InitializeComponent();
+		}
+
+		public DialogResult LoadForm()
+		{
+			this.Icon = Properties.Resources.Herramienta;
+			return this.ShowDialog();
+		}
+
+		// Lee las filas de la tabla
+		protected virtual DataTable ObtenerDatos()
+		{
+			return null;
+		}
+
+		// Cabeceras, columnas ocultas y combos de la rejilla, cada vez que se leen los datos
+		protected virtual void PrepararColumnas()
+		{
+		}
+
+		// Devuelve el mensaje que rechaza una fila, o null
+		protected virtual string ValidarFila(DataRow pdrFila)
+		{
+			return null;
+		}
+
+		// Completa una fila nueva antes de guardarla (propietario, fecha...)
+		protected virtual void CompletarFila(DataRow pdrFila)
+		{
+		}
+
+		protected void CargarDatos()
+		{
+			dtbDatos = ObtenerDatos();
+			Mostrar();
+		}
+
+		private void Mostrar()
+		{
+			grdDatos.DataSource = null;
+			grdDatos.Columns.Clear();
+			grdDatos.DataSource = dtbDatos;
+			PrepararColumnas();
+			foreach (DataGridViewColumn objColumna in grdDatos.Columns)
+				objColumna.ReadOnly |= objColumna is DataGridViewCheckBoxColumn;
+		}
+
+		// Las casillas cambian con un clic en el dato (la casilla de Mono no guarda el cambio)
+		private void grdDatos_CellClick(System.Object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
+		{
+			if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && grdDatos.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn && grdDatos.Rows[e.RowIndex].DataBoundItem is DataRowView drvFila) {
+				string strColumna = grdDatos.Columns[e.ColumnIndex].DataPropertyName;
+				drvFila.Row[strColumna] = !(drvFila.Row[strColumna] is bool bolValor && bolValor);
+			}
+		}
+
+		// Supr borra las filas seleccionadas, o la actual (la rejilla de Mono falla al borrarlas ella)
+		private void grdDatos_KeyDown(System.Object sender, System.Windows.Forms.KeyEventArgs e)
+		{
+			if (e.KeyCode != Keys.Delete || grdDatos.IsCurrentCellInEditMode)
+				return;
+			List<DataRow> lstFilas = new List<DataRow>();
+			foreach (DataGridViewRow objFila in grdDatos.Rows) {
+				if (objFila.DataBoundItem is DataRowView drvFila && (grdDatos.SelectedRows.Count > 0 ? objFila.Selected : objFila == grdDatos.CurrentRow))
+					lstFilas.Add(drvFila.Row);
+			}
+			lstFilas.ForEach(drFila => drFila.Delete());
+			Mostrar();
+			e.Handled = true;
+		}
+
+		// Cabecera traducida de una columna; sin traducción (0) la columna se oculta
+		protected void Columna(string pstrColumna, int pintTraduccion)
+		{
+			grdDatos.Columns[pstrColumna].Visible = pintTraduccion > 0;
+			if (pintTraduccion > 0)
+				grdDatos.Columns[pstrColumna].HeaderText = clsFunciones.ObtenerTraduccion(pintTraduccion);
+		}
+
+		// Cambia una columna de id por un combo que muestra pstrTexto de pdtbOrigen
+		protected void ColumnaCombo(string pstrColumna, int pintTraduccion, DataTable pdtbOrigen, string pstrValor, string pstrTexto)
+		{
+			DataGridViewColumn objAnterior = grdDatos.Columns[pstrColumna];
+			DataGridViewComboBoxColumn objCombo = new DataGridViewComboBoxColumn();
+			objCombo.Name = pstrColumna;
+			objCombo.DataPropertyName = pstrColumna;
+			objCombo.HeaderText = clsFunciones.ObtenerTraduccion(pintTraduccion);
+			objCombo.DataSource = pdtbOrigen;
+			objCombo.ValueMember = pstrValor;
+			objCombo.DisplayMember = pstrTexto;
+			grdDatos.Columns.Insert(objAnterior.Index, objCombo);
+			grdDatos.Columns.Remove(objAnterior);
+		}
+
+		private void cmdNuevo_Click(System.Object sender, System.EventArgs e)
+		{
+			dtbDatos.Rows.Add(dtbDatos.NewRow());
+			Mostrar();
+			grdDatos.CurrentCell = grdDatos.Rows[grdDatos.Rows.Count - 1].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+			grdDatos.Focus();
+		}
+
+		private void cmdGuardar_Click(System.Object sender, System.EventArgs e)
+		{
+			grdDatos.EndEdit();
+			this.BindingContext[dtbDatos].EndCurrentEdit();
+			foreach (DataRow drFila in dtbDatos.Select()) {
+				// Una fila nueva que se ha dejado en blanco no es un registro
+				if (drFila.RowState == DataRowState.Added && dtbDatos.Columns.Cast<DataColumn>().All(c => drFila[c].Equals(c.DefaultValue)))
+					drFila.Delete();
+				if (drFila.RowState != DataRowState.Added && drFila.RowState != DataRowState.Modified)
+					continue;
+				string strMensaje = ValidarFila(drFila);
+				foreach (string strColumna in gstrObligatorios) {
+					if (drFila[strColumna].ToString().Trim() == "")
+						strMensaje = string.Format(clsFunciones.ObtenerTraduccion(361), grdDatos.Columns[strColumna].HeaderText);
+				}
+				if (strMensaje != null) {
+					MessageBox.Show(strMensaje, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					return;
+				}
+				if (drFila.RowState == DataRowState.Added)
+					CompletarFila(drFila);
+			}
+			try {
+				clsFunciones.GuardarTabla(dtbDatos, gstrTabla, gstrClave);
+			} catch (SqliteException exc) when (exc.SqliteErrorCode == 19) {
+				// Restricción de la base de datos: un valor repetido
+				MessageBox.Show(clsFunciones.ObtenerTraduccion(362), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				return;
+			}
+			CargarDatos();
+		}
+
+		private void cmdSalir_Click(System.Object sender, System.EventArgs e)
+		{
+			// Cierra el formulario
+			this.Dispose();
+		}
+
+		private void frmTabla_FormClosing(System.Object sender, System.Windows.Forms.FormClosingEventArgs e)
+		{
+			if (e.CloseReason == System.Windows.Forms.CloseReason.UserClosing && !this.IsDisposed) {
+				cmdSalir_Click(null, null);
+			}
+		}
+
+		protected virtual void EjecutarTraduccion()
+		{
+			//Traducción de los literales en función del idioma
+			this.Text = clsFunciones.ObtenerTraduccion(gintTitulo);
+			cmdNuevo.Text = clsFunciones.ObtenerTraduccion(370);
+			cmdGuardar.Text = clsFunciones.ObtenerTraduccion(360);
+			cmdSalir.Text = clsFunciones.ObtenerTraduccion(3);
+		}
+
+		private void frmTabla_Load(System.Object sender, System.EventArgs e)
+		{
+			// Traduce el formulario y lee los datos
+			EjecutarTraduccion();
+			CargarDatos();
+		}
+	}
+}
