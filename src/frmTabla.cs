@@ -15,6 +15,7 @@ namespace Duty
 	{
 		private System.ComponentModel.IContainer components;
 		public System.Windows.Forms.DataGridView grdDatos;
+		public System.Windows.Forms.ComboBox cboEditor;
 		public System.Windows.Forms.Button cmdNuevo;
 		public System.Windows.Forms.Button cmdGuardar;
 		public System.Windows.Forms.Button cmdSalir;
@@ -23,6 +24,7 @@ namespace Duty
 		protected string gstrClave;
 		protected int gintTitulo;
 		protected string[] gstrObligatorios = new string[0];
+		private string gstrColumnaEditor;
 
 		protected override void Dispose(bool disposing)
 		{
@@ -35,6 +37,7 @@ namespace Duty
 		private void InitializeComponent()
 		{
 			this.grdDatos = new System.Windows.Forms.DataGridView();
+			this.cboEditor = new System.Windows.Forms.ComboBox();
 			this.cmdNuevo = new System.Windows.Forms.Button();
 			this.cmdGuardar = new System.Windows.Forms.Button();
 			this.cmdSalir = new System.Windows.Forms.Button();
@@ -52,6 +55,13 @@ namespace Duty
 			this.grdDatos.AllowUserToDeleteRows = false;
 			this.grdDatos.KeyDown += new System.Windows.Forms.KeyEventHandler(this.grdDatos_KeyDown);
 			this.grdDatos.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.grdDatos_CellClick);
+			this.grdDatos.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.grdDatos_CellFormatting);
+			// 
+			// cboEditor
+			// 
+			this.cboEditor.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.cboEditor.Visible = false;
+			this.cboEditor.SelectedIndexChanged += new System.EventHandler(this.cboEditor_SelectedIndexChanged);
 			// 
 			// cmdNuevo
 			// 
@@ -78,6 +88,7 @@ namespace Duty
 			// frmTabla
 			// 
 			this.ClientSize = new System.Drawing.Size(650, 385);
+			this.Controls.Add(this.cboEditor);
 			this.Controls.Add(this.grdDatos);
 			this.Controls.Add(this.cmdNuevo);
 			this.Controls.Add(this.cmdGuardar);
@@ -133,6 +144,11 @@ namespace Duty
 
 		private void Mostrar()
 		{
+			// Termina la edición pendiente antes de volver a enlazar la rejilla
+			grdDatos.EndEdit();
+			if (grdDatos.DataSource != null)
+				this.BindingContext[grdDatos.DataSource].EndCurrentEdit();
+			cboEditor.Visible = false;
 			grdDatos.DataSource = null;
 			grdDatos.Columns.Clear();
 			grdDatos.DataSource = dtbDatos;
@@ -141,12 +157,36 @@ namespace Duty
 				objColumna.ReadOnly |= objColumna is DataGridViewCheckBoxColumn;
 		}
 
-		// Las casillas cambian con un clic en el dato (la casilla de Mono no guarda el cambio)
+		// Las casillas cambian con un clic en el dato (la casilla de Mono no guarda el cambio) y
+		// los combos se editan con cboEditor puesto sobre la celda
 		private void grdDatos_CellClick(System.Object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
 		{
-			if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && grdDatos.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn && grdDatos.Rows[e.RowIndex].DataBoundItem is DataRowView drvFila) {
-				string strColumna = grdDatos.Columns[e.ColumnIndex].DataPropertyName;
+			cboEditor.Visible = false;
+			if (e.RowIndex < 0 || e.ColumnIndex < 0 || !(grdDatos.Rows[e.RowIndex].DataBoundItem is DataRowView drvFila))
+				return;
+			string strColumna = grdDatos.Columns[e.ColumnIndex].DataPropertyName;
+			if (grdDatos.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) {
 				drvFila.Row[strColumna] = !(drvFila.Row[strColumna] is bool bolValor && bolValor);
+			} else if (grdDatos.Columns[e.ColumnIndex].Tag is Tuple<DataTable, string, string> objLista) {
+				cboEditor.Tag = drvFila.Row;
+				cboEditor.DataSource = objLista.Item1;
+				cboEditor.DisplayMember = objLista.Item3;
+				cboEditor.ValueMember = objLista.Item2;
+				cboEditor.SelectedValue = drvFila.Row[strColumna];
+				System.Drawing.Rectangle rctCelda = grdDatos.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);
+				cboEditor.Bounds = new System.Drawing.Rectangle(grdDatos.Left + rctCelda.Left, grdDatos.Top + rctCelda.Top, rctCelda.Width, rctCelda.Height);
+				gstrColumnaEditor = strColumna;
+				cboEditor.Visible = true;
+				cboEditor.BringToFront();
+				cboEditor.Focus();
+			}
+		}
+
+		private void cboEditor_SelectedIndexChanged(System.Object sender, System.EventArgs e)
+		{
+			if (cboEditor.Visible) {
+				((DataRow)cboEditor.Tag)[gstrColumnaEditor] = cboEditor.SelectedValue ?? DBNull.Value;
+				grdDatos.Refresh();
 			}
 		}
 
@@ -173,19 +213,22 @@ namespace Duty
 				grdDatos.Columns[pstrColumna].HeaderText = clsFunciones.ObtenerTraduccion(pintTraduccion);
 		}
 
-		// Cambia una columna de id por un combo que muestra pstrTexto de pdtbOrigen
+		// Una columna de id muestra pstrTexto de la fila de pdtbOrigen cuyo pstrValor es el suyo, y se
+		// edita con cboEditor sobre la celda (el combo de la rejilla de Mono no muestra ni suelta el valor)
 		protected void ColumnaCombo(string pstrColumna, int pintTraduccion, DataTable pdtbOrigen, string pstrValor, string pstrTexto)
 		{
-			DataGridViewColumn objAnterior = grdDatos.Columns[pstrColumna];
-			DataGridViewComboBoxColumn objCombo = new DataGridViewComboBoxColumn();
-			objCombo.Name = pstrColumna;
-			objCombo.DataPropertyName = pstrColumna;
-			objCombo.HeaderText = clsFunciones.ObtenerTraduccion(pintTraduccion);
-			objCombo.DataSource = pdtbOrigen;
-			objCombo.ValueMember = pstrValor;
-			objCombo.DisplayMember = pstrTexto;
-			grdDatos.Columns.Insert(objAnterior.Index, objCombo);
-			grdDatos.Columns.Remove(objAnterior);
+			Columna(pstrColumna, pintTraduccion);
+			grdDatos.Columns[pstrColumna].ReadOnly = true;
+			grdDatos.Columns[pstrColumna].Tag = Tuple.Create(pdtbOrigen, pstrValor, pstrTexto);
+		}
+
+		private void grdDatos_CellFormatting(System.Object sender, System.Windows.Forms.DataGridViewCellFormattingEventArgs e)
+		{
+			if (e.ColumnIndex >= 0 && grdDatos.Columns[e.ColumnIndex].Tag is Tuple<DataTable, string, string> objLista) {
+				DataRow drElemento = objLista.Item1.Rows.Cast<DataRow>().FirstOrDefault(dr => dr[objLista.Item2].Equals(e.Value));
+				e.Value = drElemento == null ? "" : drElemento[objLista.Item3];
+				e.FormattingApplied = true;
+			}
 		}
 
 		private void cmdNuevo_Click(System.Object sender, System.EventArgs e)
@@ -198,12 +241,8 @@ namespace Duty
 
 		private void cmdGuardar_Click(System.Object sender, System.EventArgs e)
 		{
-			grdDatos.EndEdit();
-			this.BindingContext[dtbDatos].EndCurrentEdit();
+			Mostrar();
 			foreach (DataRow drFila in dtbDatos.Select()) {
-				// Una fila nueva que se ha dejado en blanco no es un registro
-				if (drFila.RowState == DataRowState.Added && dtbDatos.Columns.Cast<DataColumn>().All(c => drFila[c].Equals(c.DefaultValue)))
-					drFila.Delete();
 				if (drFila.RowState != DataRowState.Added && drFila.RowState != DataRowState.Modified)
 					continue;
 				string strMensaje = ValidarFila(drFila);

@@ -101,3 +101,21 @@ INSERT INTO Traducciones (IdTraduccion, Espanol, Ingles) VALUES
 (368, 'Las dos claves nuevas no coinciden', 'The two new passwords differ'),
 (369, 'La clave se ha cambiado', 'The password has been changed'),
 (370, '&Nuevo', '&New');
+
+INSERT INTO Traducciones (IdTraduccion, Espanol, Ingles) VALUES
+(380, 'Nombre', 'Name'),
+(381, 'Aplicación', 'Application'),
+(382, 'Descripción', 'Description'),
+(383, 'Abierta', 'Open'),
+(384, 'Día', 'Day'),
+(385, 'Lunes', 'Monday'),
+(386, 'Martes', 'Tuesday'),
+(387, 'Miércoles', 'Wednesday'),
+(388, 'Jueves', 'Thursday'),
+(389, 'Viernes', 'Friday'),
+(390, 'Sábado', 'Saturday'),
+(391, 'Domingo', 'Sunday'),
+(392, 'Tarea', 'Task'),
+(393, 'Horas', 'Hours'),
+(394, 'Las horas deben ser más de 0', 'The hours must be more than 0'),
+(395, 'Improductivo', 'Unproductive');
