@@ -28,24 +28,21 @@ namespace Duty
 			Columna("IdEntradaFija", 0);
 			Columna("IdUsuario", 0);
 			ColumnaCombo("DiaSemana", 384, dtbDias, "Dia", "Nombre");
-			ColumnaCombo("IdTarea", 392, ListaTareas(""), "IdTarea", "Tarea");
+			ColumnaCombo("IdTarea", 392, ConVacio(clsFunciones.ObtenerTareas("", "", ""), "Tarea"), "IdTarea", "Tarea");
 			Columna("Horas", 393);
 			Columna("Improductivo", 395);
 			Columna("Descripcion", 382);
 		}
 
-		// Las tareas ("aplicación - tarea") con una entrada vacía primero, para una fila sin tarea
-		public static DataTable ListaTareas(string pstrAbierta)
+		// Las horas han de ser más de 0 (también en el diario)
+		public static string ValidarHoras(DataRow pdrFila)
 		{
-			DataTable dtbTareas = clsFunciones.ObtenerTareas("", "", pstrAbierta);
-			dtbTareas.Rows.InsertAt(dtbTareas.NewRow(), 0);
-			dtbTareas.Rows[0]["Tarea"] = "";
-			return dtbTareas;
+			return pdrFila["Horas"] is double dblHoras && dblHoras <= 0 ? clsFunciones.ObtenerTraduccion(394) : null;
 		}
 
 		protected override string ValidarFila(DataRow pdrFila)
 		{
-			return pdrFila["Horas"] is double dblHoras && dblHoras <= 0 ? clsFunciones.ObtenerTraduccion(394) : null;
+			return ValidarHoras(pdrFila);
 		}
 
 		protected override void CompletarFila(DataRow pdrFila)

@@ -49,7 +49,6 @@ namespace Duty
 			this.grdDatos.Font = new System.Drawing.Font("Arial", 9F);
 			this.grdDatos.Location = new System.Drawing.Point(5, 5);
 			this.grdDatos.Size = new System.Drawing.Size(640, 330);
-			this.grdDatos.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
 			this.grdDatos.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.RowHeaderSelect;
 			this.grdDatos.AllowUserToAddRows = false;
 			this.grdDatos.AllowUserToDeleteRows = false;
@@ -167,9 +166,9 @@ namespace Duty
 			string strColumna = grdDatos.Columns[e.ColumnIndex].DataPropertyName;
 			if (grdDatos.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) {
 				drvFila.Row[strColumna] = !(drvFila.Row[strColumna] is bool bolValor && bolValor);
-			} else if (grdDatos.Columns[e.ColumnIndex].Tag is Tuple<DataTable, string, string> objLista) {
+			} else if (grdDatos.Columns[e.ColumnIndex].Tag is Tuple<DataTable, string, string, string> objLista) {
 				cboEditor.Tag = drvFila.Row;
-				cboEditor.DataSource = objLista.Item1;
+				cboEditor.DataSource = new DataView(objLista.Item1, objLista.Item4, "", DataViewRowState.CurrentRows);
 				cboEditor.DisplayMember = objLista.Item3;
 				cboEditor.ValueMember = objLista.Item2;
 				cboEditor.SelectedValue = drvFila.Row[strColumna];
@@ -214,17 +213,26 @@ namespace Duty
 		}
 
 		// Una columna de id muestra pstrTexto de la fila de pdtbOrigen cuyo pstrValor es el suyo, y se
-		// edita con cboEditor sobre la celda (el combo de la rejilla de Mono no muestra ni suelta el valor)
-		protected void ColumnaCombo(string pstrColumna, int pintTraduccion, DataTable pdtbOrigen, string pstrValor, string pstrTexto)
+		// edita con cboEditor sobre la celda (el combo de la rejilla de Mono no muestra ni suelta el valor),
+		// que ofrece las filas de pdtbOrigen que cumplen pstrFiltro
+		protected void ColumnaCombo(string pstrColumna, int pintTraduccion, DataTable pdtbOrigen, string pstrValor, string pstrTexto, string pstrFiltro = "")
 		{
 			Columna(pstrColumna, pintTraduccion);
 			grdDatos.Columns[pstrColumna].ReadOnly = true;
-			grdDatos.Columns[pstrColumna].Tag = Tuple.Create(pdtbOrigen, pstrValor, pstrTexto);
+			grdDatos.Columns[pstrColumna].Tag = Tuple.Create(pdtbOrigen, pstrValor, pstrTexto, pstrFiltro);
+		}
+
+		// pdtbLista con una fila vacía primero (pstrTexto ""), para un id que puede quedar vacío
+		public static DataTable ConVacio(DataTable pdtbLista, string pstrTexto)
+		{
+			pdtbLista.Rows.InsertAt(pdtbLista.NewRow(), 0);
+			pdtbLista.Rows[0][pstrTexto] = "";
+			return pdtbLista;
 		}
 
 		private void grdDatos_CellFormatting(System.Object sender, System.Windows.Forms.DataGridViewCellFormattingEventArgs e)
 		{
-			if (e.ColumnIndex >= 0 && grdDatos.Columns[e.ColumnIndex].Tag is Tuple<DataTable, string, string> objLista) {
+			if (e.ColumnIndex >= 0 && grdDatos.Columns[e.ColumnIndex].Tag is Tuple<DataTable, string, string, string> objLista) {
 				DataRow drElemento = objLista.Item1.Rows.Cast<DataRow>().FirstOrDefault(dr => dr[objLista.Item2].Equals(e.Value));
 				e.Value = drElemento == null ? "" : drElemento[objLista.Item3];
 				e.FormattingApplied = true;

@@ -119,3 +119,9 @@ INSERT INTO Traducciones (IdTraduccion, Espanol, Ingles) VALUES
 (393, 'Horas', 'Hours'),
 (394, 'Las horas deben ser más de 0', 'The hours must be more than 0'),
 (395, 'Improductivo', 'Unproductive');
+
+INSERT INTO Traducciones (IdTraduccion, Espanol, Ingles) VALUES
+(400, 'Ubicación', 'Location'),
+(401, '&Asignar', '&Assign'),
+(402, '&Quitar', '&Remove'),
+(403, 'Tipo de jornada', 'Day type');

@@ -1,0 +1,64 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Duty.Tests
+{
+	public class PruebasDatos
+	{
+		private readonly frmPrincipal frmMenu = new frmPrincipal();
+
+		public PruebasDatos()
+		{
+			Ayudante.BaseDatosNueva();
+			Ayudante.IniciarSesion();
+		}
+
+		[Fact]
+		public void DiarioGuardaLasFilasDeLaFechaElegida()
+		{
+			clsFunciones.EjecutarSql("INSERT INTO Diario (IdUsuario, Fecha, Horas) VALUES (1, '2026-03-02', 5), (1, '2026-03-03', 6)");
+			int intFilas = -1;
+			Ayudante.Ejecutar(() => Ayudante.Pulsar(frmMenu, "mnuIntroducirDatos_Click"), DialogResult.OK,
+				f => ((frmIntroducirDatos)f).dtpFecha.Value = new DateTime(2026, 3, 2),
+				f => { intFilas = ((frmTabla)f).dtbDatos.Rows.Count; PruebasUsuarios.Nueva(f, "Horas", 2.0); },
+				f => f.Dispose());
+			Assert.Equal(1, intFilas);
+			Assert.Equal(2, clsFunciones.ObtenerTotal("SELECT COUNT(*) FROM Diario WHERE IdUsuario = 1 AND Fecha = '2026-03-02'"));
+			Assert.Equal(3, clsFunciones.ObtenerImprodGenerales(1));
+		}
+
+		[Fact]
+		public void RecursosGuardaSinAplicacion()
+		{
+			Ayudante.Ejecutar(() => Ayudante.Pulsar(frmMenu, "mnuRecursos_Click"), DialogResult.OK,
+				f => PruebasUsuarios.Nueva(f, "Descripcion", "Manual", "Ubicacion", "/doc/manual.pdf"),
+				f => f.Dispose());
+			Assert.Equal(1, clsFunciones.ObtenerTotal("SELECT COUNT(*) FROM Recursos WHERE IdAplicacion IS NULL AND Ubicacion = '/doc/manual.pdf'"));
+		}
+
+		[Fact]
+		public void CalendarioAsignaReemplazaYQuita()
+		{
+			clsFunciones.CrearTiposJornada();
+			string strLista = null;
+			Ayudante.Ejecutar(() => Ayudante.Pulsar(frmMenu, "mnuCalendarioLaboral_Click"), DialogResult.OK,
+				f =>
+				{
+					frmJornadas frm = (frmJornadas)f;
+					frm.calFecha.SetDate(new DateTime(2026, 5, 1));
+					frm.cboTipo.SelectedIndex = 2;
+					frm.cmdAsignar.PerformClick();
+					frm.cboTipo.SelectedIndex = 1;
+					frm.cmdAsignar.PerformClick();
+					frm.calFecha.SetDate(new DateTime(2026, 5, 2));
+					frm.cmdAsignar.PerformClick();
+					frm.cmdQuitar.PerformClick();
+					strLista = string.Join("|", frm.lstJornadas.Items.Cast<object>());
+					frm.cmdSalir.PerformClick();
+				});
+			Assert.Equal("2026-05-01 - Festivo", strLista);
+		}
+	}
+}
