@@ -125,3 +125,19 @@ INSERT INTO Traducciones (IdTraduccion, Espanol, Ingles) VALUES
 (401, '&Asignar', '&Assign'),
 (402, '&Quitar', '&Remove'),
 (403, 'Tipo de jornada', 'Day type');
+
+INSERT INTO Traducciones (IdTraduccion, Espanol, Ingles) VALUES
+(422, '&Consultar', '&Query'),
+(423, '&Informe', '&Report'),
+(424, 'Total horas', 'Total hours'),
+(425, 'La fecha inicial es posterior a la final', 'The start date is after the end date'),
+(426, 'Informe guardado en', 'Report saved in'),
+(427, 'Fecha', 'Date'),
+(428, 'Sí', 'Yes'),
+(429, 'No', 'No'),
+(431, '(Todas)', '(All)'),
+(432, '&Buscar', '&Search'),
+(433, '&Calcular', '&Calculate'),
+(434, 'Productivas', 'Productive'),
+(435, 'Improductivas', 'Unproductive'),
+(436, 'Total', 'Total');
