@@ -141,3 +141,15 @@ INSERT INTO Traducciones (IdTraduccion, Espanol, Ingles) VALUES
 (434, 'Productivas', 'Productive'),
 (435, 'Improductivas', 'Unproductive'),
 (436, 'Total', 'Total');
+
+INSERT INTO Traducciones (IdTraduccion, Espanol, Ingles) VALUES
+(440, '¿Desea hacer una copia de seguridad de la Base de Datos?', 'Do you want to back up the database?'),
+(441, 'Copia de seguridad guardada en', 'Backup saved in'),
+(442, 'Elija la copia que desea restaurar', 'Choose the backup to restore'),
+(443, 'No ha elegido ninguna copia', 'No backup has been chosen'),
+(444, '¿Desea sustituir la Base de Datos por la copia elegida?', 'Do you want to replace the database with the chosen backup?'),
+(445, 'La Base de Datos se ha restaurado', 'The database has been restored'),
+(446, '¿Desea eliminar los informes?', 'Do you want to delete the reports?'),
+(447, 'Informes eliminados:', 'Reports deleted:'),
+(449, 'Actualizaciones automáticas', 'Automatic updates'),
+(452, 'El nuevo idioma se mostrará al reiniciar la aplicación', 'The new language will show when the application starts again');
