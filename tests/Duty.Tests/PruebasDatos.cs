@@ -20,11 +20,13 @@ namespace Duty.Tests
 		{
 			clsFunciones.EjecutarSql("INSERT INTO Diario (IdUsuario, Fecha, Horas) VALUES (1, '2026-03-02', 5), (1, '2026-03-03', 6)");
 			int intFilas = -1;
-			Ayudante.Ejecutar(() => Ayudante.Pulsar(frmMenu, "mnuIntroducirDatos_Click"), DialogResult.OK,
+			var lstMensajes = Ayudante.Ejecutar(() => Ayudante.Pulsar(frmMenu, "mnuIntroducirDatos_Click"), DialogResult.OK,
 				f => ((frmIntroducirDatos)f).dtpFecha.Value = new DateTime(2026, 3, 2),
-				f => { intFilas = ((frmTabla)f).dtbDatos.Rows.Count; PruebasUsuarios.Nueva(f, "Horas", 2.0); },
+				f => { intFilas = ((frmTabla)f).dtbDatos.Rows.Count; PruebasUsuarios.Nueva(f, "Horas", 0.0); },
+				f => { ((frmTabla)f).dtbDatos.Rows[1]["Horas"] = 2.0; ((frmTabla)f).cmdGuardar.PerformClick(); },
 				f => f.Dispose());
 			Assert.Equal(1, intFilas);
+			Assert.Equal(new[] { "Las horas deben ser más de 0" }, lstMensajes);
 			Assert.Equal(2, clsFunciones.ObtenerTotal("SELECT COUNT(*) FROM Diario WHERE IdUsuario = 1 AND Fecha = '2026-03-02'"));
 			Assert.Equal(3, clsFunciones.ObtenerImprodGenerales(1));
 		}
