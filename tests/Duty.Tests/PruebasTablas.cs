@@ -19,7 +19,13 @@ namespace Duty.Tests
 			var lstMensajes = Ayudante.Ejecutar(() => Ayudante.Pulsar(frmMenu, "mnuAplicaciones_Click"), DialogResult.OK,
 				f => PruebasUsuarios.Nueva(f, "Nombre", "Web"),
 				f => PruebasUsuarios.Nueva(f),
-				f => ((frmTabla)f).cmdSalir.PerformClick());
+				f =>
+				{
+					// Supr sobre la fila rechazada la quita, y Guardar ya no la pide
+					typeof(frmTabla).GetMethod("grdDatos_KeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(f, new object[] { null, new KeyEventArgs(Keys.Delete) });
+					((frmTabla)f).cmdGuardar.PerformClick();
+					((frmTabla)f).cmdSalir.PerformClick();
+				});
 			Assert.Equal(new[] { "El campo Nombre es obligatorio" }, lstMensajes);
 			Assert.Equal(1, clsFunciones.ObtenerTotalAplicaciones());
 		}
