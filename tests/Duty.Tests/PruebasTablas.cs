@@ -30,18 +30,32 @@ namespace Duty.Tests
 			Assert.Equal(1, clsFunciones.ObtenerTotalAplicaciones());
 		}
 
+		// Un clic en la celda de una columna, como el del usuario
+		private static void Clic(frmTabla pfrm, string pstrColumna, int pintFila)
+		{
+			typeof(frmTabla).GetMethod("grdDatos_CellClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(pfrm, new object[] { null, new DataGridViewCellEventArgs(pfrm.grdDatos.Columns[pstrColumna].Index, pintFila) });
+		}
+
 		[Fact]
-		public void TareasNuevasAbiertasDelUsuarioConSuAplicacion()
+		public void TareasNuevasDelUsuarioConAplicacionDelComboYCasilla()
 		{
 			clsFunciones.EjecutarSql("INSERT INTO Aplicaciones (Nombre) VALUES ('Web')");
 			string strAplicacion = null;
 			var lstMensajes = Ayudante.Ejecutar(() => Ayudante.Pulsar(frmMenu, "mnuTareasAux_Click"), DialogResult.OK,
 				f => PruebasUsuarios.Nueva(f, "Descripcion", "Sin aplicación"),
-				f => { ((frmTabla)f).dtbDatos.Rows[0]["IdAplicacion"] = 1L; ((frmTabla)f).cmdGuardar.PerformClick(); },
+				f =>
+				{
+					// La aplicación se elige en el combo puesto sobre la celda; un clic cierra la tarea
+					Clic((frmTabla)f, "IdAplicacion", 0);
+					((frmTabla)f).cboEditor.SelectedIndex = 0;
+					Clic((frmTabla)f, "Abierta", 0);
+					((frmTabla)f).cmdGuardar.PerformClick();
+				},
 				f => { strAplicacion = (string)((frmTabla)f).grdDatos.Rows[0].Cells["IdAplicacion"].FormattedValue; f.Dispose(); });
 			Assert.Equal(new[] { "El campo Aplicación es obligatorio" }, lstMensajes);
 			Assert.Equal("Web", strAplicacion);
-			Assert.Equal(1, clsFunciones.ObtenerTareasAbiertas(1));
+			Assert.Equal(0, clsFunciones.ObtenerTareasAbiertas(1));
+			Assert.Equal(1, clsFunciones.ObtenerTotal("SELECT COUNT(*) FROM Tareas WHERE IdUsuario = 1 AND IdAplicacion = 1"));
 		}
 
 		[Fact]
