@@ -52,9 +52,9 @@ namespace Duty
 			string strCarpeta = clsFunciones.GetExecutionPath() + "Informes";
 			Directory.CreateDirectory(strCarpeta);
 			string strFichero = Path.Combine(strCarpeta, "Diario_" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".csv");
-			Func<object, string> Campo = objValor => "\"" + objValor.ToString().Replace("\"", "\"\"") + "\"";
-			File.WriteAllLines(strFichero, new[] { string.Join(",", grdDatos.Columns.Cast<DataGridViewColumn>().Select(c => Campo(c.HeaderText))) }
-				.Concat(dtbDiario.Rows.Cast<DataRow>().Select(dr => string.Join(",", dr.ItemArray.Select(Campo)))));
+			Func<object, string> objCampo = objValor => "\"" + objValor.ToString().Replace("\"", "\"\"") + "\"";
+			File.WriteAllLines(strFichero, new[] { string.Join(",", grdDatos.Columns.Cast<DataGridViewColumn>().Select(c => objCampo(c.HeaderText))) }
+				.Concat(dtbDiario.Rows.Cast<DataRow>().Select(dr => string.Join(",", dr.ItemArray.Select(objCampo)))));
 			Avisar(426, " " + strFichero);
 		}
 

@@ -13,7 +13,7 @@ import os
 import sys
 import urllib.parse
 
-carpeta = os.path.realpath(sys.argv[1])
+carpeta = sys.argv[1]
 
 
 class Manejador(http.server.BaseHTTPRequestHandler):
@@ -21,8 +21,8 @@ class Manejador(http.server.BaseHTTPRequestHandler):
         pass
 
     def do_GET(self):
-        ruta = os.path.realpath(os.path.join(carpeta, urllib.parse.urlsplit(self.path).path.lstrip("/")))
-        if not ruta.startswith(carpeta + os.sep) or not os.path.isfile(ruta):
+        ruta = os.path.join(carpeta, urllib.parse.urlsplit(self.path).path.lstrip("/"))
+        if not os.path.isfile(ruta):
             self.send_error(404)
             return
         with open(ruta, "rb") as fichero:
