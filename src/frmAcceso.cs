@@ -129,12 +129,15 @@ namespace Duty
 		{
 			if (txtUsuario.Text.Trim() == "") {
 				MessageBox.Show(clsFunciones.ObtenerTraduccion(334), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				// Bajo Mono, Intro deja el foco en Aceptar: vuelve al cuadro donde se escribe
+				txtUsuario.Focus();
 				return;
 			}
 			DataTable dtbUsuario = clsFunciones.ObtenerDatos("SELECT IdUsuario, Usuario, Clave, Admin, SuperUsuario FROM Usuarios WHERE Usuario = @p0 AND Clave = @p1", txtUsuario.Text.Trim(), txtClave.Text);
 			if (dtbUsuario.Rows.Count == 0) {
 				MessageBox.Show(clsFunciones.ObtenerTraduccion(335), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				txtClave.Text = "";
+				txtClave.Focus();
 				return;
 			}
 			DataRow drUsuario = dtbUsuario.Rows[0];

@@ -143,6 +143,7 @@ namespace Duty
 				intMensaje = 368;
 			if (intMensaje > 0) {
 				MessageBox.Show(clsFunciones.ObtenerTraduccion(intMensaje), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				(intMensaje == 366 ? txtClaveActual : txtClaveNueva).Focus();
 				return;
 			}
 			clsFunciones.EjecutarSql("UPDATE Usuarios SET Clave = @p0 WHERE IdUsuario = @p1", txtClaveNueva.Text, IDUsuario);

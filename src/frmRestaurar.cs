@@ -29,6 +29,7 @@ namespace Duty
 		{
 			if (lstCopias.SelectedItem == null) {
 				MessageBox.Show(clsFunciones.ObtenerTraduccion(443), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				lstCopias.Focus();
 				return null;
 			}
 			if (MessageBox.Show(clsFunciones.ObtenerTraduccion(444), Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)

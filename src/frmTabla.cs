@@ -154,6 +154,10 @@ namespace Duty
 			PrepararColumnas();
 			foreach (DataGridViewColumn objColumna in grdDatos.Columns)
 				objColumna.ReadOnly |= objColumna is DataGridViewCheckBoxColumn;
+			// Mono pierde el foco con el control de edición o el combo que lo tenía, y un clic ya no lo
+			// devuelve: vuelve al último control activo para que las teclas sigan llegando
+			if (!this.ContainsFocus && this.ActiveControl != null)
+				this.ActiveControl.Focus();
 		}
 
 		// Las casillas cambian con un clic en el dato (la casilla de Mono no guarda el cambio) y
@@ -243,7 +247,14 @@ namespace Duty
 		{
 			dtbDatos.Rows.Add(dtbDatos.NewRow());
 			Mostrar();
-			grdDatos.CurrentCell = grdDatos.Rows[grdDatos.Rows.Count - 1].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+			Editar(grdDatos.Rows[grdDatos.Rows.Count - 1]);
+		}
+
+		// Pone el foco en la primera celda visible de la fila (la celda actual de Mono queda en la
+		// columna oculta del id al enlazar la rejilla)
+		private void Editar(DataGridViewRow pobjFila)
+		{
+			grdDatos.CurrentCell = pobjFila.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
 			grdDatos.Focus();
 		}
 
@@ -260,6 +271,8 @@ namespace Duty
 				}
 				if (strMensaje != null) {
 					MessageBox.Show(strMensaje, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					// El foco vuelve a la fila rechazada para corregirla
+					Editar(grdDatos.Rows.Cast<DataGridViewRow>().First(r => ((DataRowView)r.DataBoundItem).Row == drFila));
 					return;
 				}
 				if (drFila.RowState == DataRowState.Added)
