@@ -32,7 +32,14 @@ namespace Duty.Tests
 			for (int i = 0; i + 1 < pstrDatos.Length; i += 2)
 				Control(pfrm, pstrDatos[i]).Text = pstrDatos[i + 1];
 			if (pstrDatos.Length % 2 == 1)
-				((Button)Control(pfrm, pstrDatos[pstrDatos.Length - 1])).PerformClick();
+				Clic(Control(pfrm, pstrDatos[pstrDatos.Length - 1]));
+		}
+
+		// Un clic del ratón: Mono pasa el foco al control (Select) y pulsa el botón
+		public static void Clic(Control pctl)
+		{
+			typeof(Control).GetMethod("Select", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(bool), typeof(bool) }, null).Invoke(pctl, new object[] { true, true });
+			(pctl as Button)?.PerformClick();
 		}
 
 		public static Control Control(Form pfrm, string pstrNombre)

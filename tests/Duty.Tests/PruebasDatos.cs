@@ -31,6 +31,35 @@ namespace Duty.Tests
 			Assert.Equal(3, clsFunciones.ObtenerImprodGenerales(1));
 		}
 
+		// Bajo Mono la rejilla pierde el foco al dejar la celda con Tab y un clic ya no lo devuelve:
+		// tras Guardar la fecha toma las teclas, y tras un rechazo el foco vuelve a la fila rechazada
+		[Fact]
+		public void DiarioDevuelveElFocoTrasGuardarYTrasUnRechazo()
+		{
+			bool bolFecha = false, bolFila = false;
+			Ayudante.Ejecutar(() => Ayudante.Pulsar(frmMenu, "mnuIntroducirDatos_Click"), DialogResult.OK,
+				f =>
+				{
+					frmIntroducirDatos frm = (frmIntroducirDatos)f;
+					frm.cmdNuevo.PerformClick();
+					frm.dtbDatos.Rows[0]["Horas"] = 1.0;
+					frm.grdDatos.CurrentCell = frm.grdDatos.Rows[0].Cells["Descripcion"];
+					frm.grdDatos.BeginEdit(true);
+					frm.grdDatos.EditingControl.Text = "x";
+					typeof(DataGridView).GetMethod("ProcessDialogKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(frm.grdDatos, new object[] { Keys.Tab });
+					Ayudante.Clic(frm.cmdGuardar);
+					Ayudante.Clic(frm.dtpFecha);
+					bolFecha = frm.dtpFecha.Focused;
+					frm.cmdNuevo.PerformClick();
+					Ayudante.Clic(frm.cmdGuardar);
+					bolFila = frm.grdDatos.Focused && frm.grdDatos.CurrentCell.Visible && frm.grdDatos.CurrentCell.RowIndex == 1;
+					f.Dispose();
+				});
+			Assert.True(bolFecha, "Tras Guardar la fecha toma el foco con un clic");
+			Assert.True(bolFila, "Tras el rechazo el foco vuelve a la fila rechazada");
+			Assert.Equal(1, clsFunciones.ObtenerTotal("SELECT COUNT(*) FROM Diario WHERE Descripcion = 'x'"));
+		}
+
 		[Fact]
 		public void RecursosGuardaSinAplicacion()
 		{

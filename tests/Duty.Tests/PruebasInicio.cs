@@ -21,11 +21,15 @@ namespace Duty.Tests
 		public void AccesoRechazaYAbreLaSesion()
 		{
 			frmPrincipal frm = new frmPrincipal();
+			string strFoco = "";
+			// Intro, como la tecla: Mono pasa el foco a Aceptar; tras cada mensaje vuelve al cuadro que se escribe
+			Action<Form> objIntro = f => typeof(Form).GetMethod("ProcessDialogKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(f, new object[] { Keys.Enter });
 			var lstMensajes = Ayudante.Ejecutar(() => frm.Show(), DialogResult.OK,
-				f => Ayudante.Escribir(f, "txtUsuario", "", "cmdAceptar"),
-				f => Ayudante.Escribir(f, "txtUsuario", "admin", "txtClave", "mala", "cmdAceptar"),
-				f => Ayudante.Escribir(f, "txtClave", "admin", "cmdAceptar"));
+				objIntro,
+				f => { strFoco += Ayudante.Control(f, "txtUsuario").Focused; Ayudante.Escribir(f, "txtUsuario", "admin", "txtClave", "mala"); objIntro(f); },
+				f => { strFoco += Ayudante.Control(f, "txtClave").Focused; Ayudante.Escribir(f, "txtClave", "admin", "cmdAceptar"); });
 			Assert.Equal(new[] { "Introduzca el nombre de usuario", "Usuario o clave incorrectos" }, lstMensajes);
+			Assert.Equal("TrueTrue", strFoco);
 			Assert.True(Activo(frm, "mnuTablas") && Activo(frm, "mnuGestionUsuarios"));
 			Assert.Equal("Usuario: admin", frm.MainMenuStrip.Parent.Controls.Find("BarraEstado", false)[0] is StatusStrip sta ? sta.Items[1].Text : "");
 			Assert.Equal("Tablas Auxiliares", frm.MainMenuStrip.Items[0].Text);

@@ -42,13 +42,15 @@ namespace Duty.Tests
 		[Fact]
 		public void CambiarClaveRechazaYGuarda()
 		{
+			bool bolFoco = false;
 			var lstMensajes = Ayudante.Ejecutar(() => Ayudante.Pulsar(new frmPrincipal(), "mnuCambiarClave_Click"), DialogResult.OK,
 				f => Ayudante.Escribir(f, "txtClaveActual", "mala", "txtClaveNueva", "n1", "txtClaveRepetida", "n1", "cmdAceptar"),
-				f => Ayudante.Escribir(f, "txtClaveActual", "admin", "txtClaveNueva", "", "txtClaveRepetida", "", "cmdAceptar"),
+				f => { bolFoco = Ayudante.Control(f, "txtClaveActual").Focused; Ayudante.Escribir(f, "txtClaveActual", "admin", "txtClaveNueva", "", "txtClaveRepetida", "", "cmdAceptar"); },
 				f => Ayudante.Escribir(f, "txtClaveNueva", "n1", "txtClaveRepetida", "n2", "cmdAceptar"),
 				f => Ayudante.Escribir(f, "txtClaveRepetida", "n1", "cmdAceptar"));
 			Assert.Equal(new[] { "La clave actual no es correcta", "La nueva clave no puede estar vacía", "Las dos claves nuevas no coinciden", "La clave se ha cambiado" }, lstMensajes);
 			Assert.Equal("n1", clsFunciones.gtypUsuarioActivo.gstrClave);
+			Assert.True(bolFoco, "Tras el rechazo el foco vuelve a la clave actual");
 
 			Ayudante.IniciarSesion("admin", "n1");
 			Assert.Equal(1, clsFunciones.gtypUsuarioActivo.gintIdUsuario);

@@ -28,11 +28,13 @@ namespace Duty.Tests
 			Assert.StartsWith("Copia de seguridad guardada en", lstMensajes[0]);
 			clsFunciones.EjecutarSql("INSERT INTO Aplicaciones (Nombre) VALUES ('Nueva')");
 
+			bool bolFoco = false;
 			lstMensajes = Ayudante.Ejecutar(() => Ayudante.Pulsar(frmMenu, "mnuRestaurarCopia_Click"), DialogResult.Yes,
 				f => Ayudante.Escribir(f, "cmdEjecutar"),
-				f => { ((frmRestaurar)f).lstCopias.SelectedIndex = 0; Ayudante.Escribir(f, "cmdEjecutar"); });
+				f => { bolFoco = ((frmRestaurar)f).lstCopias.Focused; ((frmRestaurar)f).lstCopias.SelectedIndex = 0; Ayudante.Escribir(f, "cmdEjecutar"); });
 			Assert.Equal(new[] { "No ha elegido ninguna copia", "¿Desea sustituir la Base de Datos por la copia elegida?", "La Base de Datos se ha restaurado" }, lstMensajes);
 			Assert.Equal(0, clsFunciones.ObtenerTotalAplicaciones());
+			Assert.True(bolFoco, "Tras el rechazo el foco vuelve a la lista de copias");
 		}
 
 		[Fact]
