@@ -248,6 +248,12 @@ namespace Duty
 				File.Delete(strDestino);
 			}
 		}
+
+		// Una ruta que da la lista de actualización (carpeta y fichero) queda dentro de la carpeta del programa
+		public static bool RutaDentroDelPrograma(string pstrCarpeta, string pstrFichero)
+		{
+			return Path.GetFullPath(Path.Combine(GetExecutionPath() + pstrCarpeta, pstrFichero).Replace('\\', Path.DirectorySeparatorChar)).StartsWith(GetExecutionPath());
+		}
 		#endregion
 
 		#region Tareas e información

@@ -88,7 +88,7 @@ namespace Duty
                         //leo el fichero
                         StreamReader objStreamRead = new StreamReader(clsFunciones.GetExecutionPath() + "Act_Duty.txt");
 
-                        string strDatosCompletos = objStreamRead.ReadLine();
+                        string strDatosCompletos = objStreamRead.ReadLine() ?? "";
 
                         string[] strDatos = strDatosCompletos.Split('|');
 
@@ -114,6 +114,8 @@ namespace Duty
 
                                         //Obtengo el ejecutable más actualizado
                                         clsFunciones.GetFileFromHttp(strDatos[1], "Duty.exe", clsFunciones.GetExecutionPath());
+                                        if (!File.Exists(clsFunciones.GetExecutionPath() + "Duty.exe"))
+                                            throw new FileNotFoundException(strDatos[1]);
 
                                         //Compruebo si hay más ficheros y los actualizo
                                         if (strDatos.Length > 0)
@@ -121,6 +123,10 @@ namespace Duty
                                             for (int i = 2; i < strDatos.Length; i++)
                                             {
                                                 string[] strFiles = strDatos[i].Split('@');
+
+                                                //solo se escriben ficheros dentro de la carpeta del programa
+                                                if (!clsFunciones.RutaDentroDelPrograma(strFiles[2], strFiles[1]))
+                                                    continue;
 
                                                 if (!Directory.Exists(clsFunciones.GetExecutionPath() + strFiles[2]))
                                                     Directory.CreateDirectory(clsFunciones.GetExecutionPath() + strFiles[2]);
@@ -143,7 +149,18 @@ namespace Duty
                     }
                 }
             }
-            catch { }
+            catch
+            {
+                //si la actualización había empezado
+                if (this.Cursor == Cursors.WaitCursor)
+                {
+                    //si falta el ejecutable nuevo, recupero el actual
+                    if (!File.Exists(clsFunciones.GetExecutionPath() + "Duty.exe") && File.Exists(clsFunciones.GetExecutionPath() + "Duty_Old.exe"))
+                        File.Move(clsFunciones.GetExecutionPath() + "Duty_Old.exe", clsFunciones.GetExecutionPath() + "Duty.exe");
+                    this.Cursor = Cursors.Default;
+                    MessageBox.Show(clsFunciones.ObtenerTraduccion(274), "Duty", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                }
+            }
         }
 
         #region Barra Menú
@@ -486,7 +503,8 @@ namespace Duty
 
             lblTareasAbiertasVal.Text = intTotalAbiertas.ToString();
             
-            lblTareasCerradasVal.Text = Convert.ToString(dtbAux.Rows.Count - intTotalAbiertas);
+            if (dtbAux != null)
+                lblTareasCerradasVal.Text = Convert.ToString(dtbAux.Rows.Count - intTotalAbiertas);
 
             lblRecursosVal.Text = clsFunciones.ObtenerTotalRecursos().ToString();
 
@@ -525,7 +543,7 @@ namespace Duty
                     {
                         //leo el fichero
                         StreamReader objStreamRead = new StreamReader(clsFunciones.GetExecutionPath() + "Act_Duty.txt");
-                        string strDatosCompletos = objStreamRead.ReadLine();
+                        string strDatosCompletos = objStreamRead.ReadLine() ?? "";
                         string[] strDatos = strDatosCompletos.Split('|');
                         objStreamRead.Close();
                         File.Delete(clsFunciones.GetExecutionPath() + "Act_Duty.txt");
@@ -551,6 +569,8 @@ namespace Duty
 
                                             //Obtengo el ejecutable más actualizado
                                             clsFunciones.GetFileFromHttp(strDatos[1], "Duty.exe", clsFunciones.GetExecutionPath());
+                                            if (!File.Exists(clsFunciones.GetExecutionPath() + "Duty.exe"))
+                                                throw new FileNotFoundException(strDatos[1]);
 
                                             //Compruebo si hay más ficheros y los actualizo
                                             if (strDatos.Length > 0)
@@ -558,6 +578,10 @@ namespace Duty
                                                 for (int i = 2; i < strDatos.Length; i++)
                                                 {
                                                     string[] strFiles = strDatos[i].Split('@');
+
+                                                    //solo se escriben ficheros dentro de la carpeta del programa
+                                                    if (!clsFunciones.RutaDentroDelPrograma(strFiles[2], strFiles[1]))
+                                                        continue;
 
                                                     if (!Directory.Exists(clsFunciones.GetExecutionPath() + strFiles[2]))
                                                         Directory.CreateDirectory(clsFunciones.GetExecutionPath() + strFiles[2]);
@@ -591,7 +615,14 @@ namespace Duty
                 else
                     MessageBox.Show(clsFunciones.ObtenerTraduccion(276), "Duty", MessageBoxButtons.OK, MessageBoxIcon.Stop);
             }
-            catch { }
+            catch
+            {
+                //si falta el ejecutable nuevo, recupero el actual
+                if (!File.Exists(clsFunciones.GetExecutionPath() + "Duty.exe") && File.Exists(clsFunciones.GetExecutionPath() + "Duty_Old.exe"))
+                    File.Move(clsFunciones.GetExecutionPath() + "Duty_Old.exe", clsFunciones.GetExecutionPath() + "Duty.exe");
+                this.Cursor = Cursors.Default;
+                MessageBox.Show(clsFunciones.ObtenerTraduccion(274), "Duty", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+            }
         }
 
         private void mnuAnalisisDatos_Click(object sender, EventArgs e)

@@ -65,6 +65,7 @@ INSERT INTO Traducciones (IdTraduccion, Espanol, Ingles) VALUES
 (184, 'Información', 'Information'),
 (272, 'Hay una versión más reciente de Duty. ¿Desea actualizar ahora?', 'A newer version of Duty is available. Do you want to update now?'),
 (273, 'Duty se ha actualizado. La aplicación se reiniciará', 'Duty has been updated. The application will restart'),
+(274, 'No se ha podido actualizar Duty', 'Duty could not be updated'),
 (275, 'Actualizar Duty', 'Update Duty'),
 (276, 'No hay conexión a Internet', 'There is no Internet connection'),
 (277, 'No hay una versión más reciente de Duty', 'There is no newer version of Duty'),

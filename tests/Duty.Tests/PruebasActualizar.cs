@@ -75,6 +75,31 @@ namespace Duty.Tests
 		}
 
 		[Fact]
+		public void ActualizacionFallidaConservaElPrograma()
+		{
+			string strPrograma = clsFunciones.GetExecutionPath() + "Duty.exe";
+			long lngPrograma = new FileInfo(strPrograma).Length;
+			string[] strMensajes = { "Hay una versión más reciente de Duty. ¿Desea actualizar ahora?", "No se ha podido actualizar Duty" };
+			string strLeeme = "|http://www.softwarehouse.example/duty/LEEME.txt@LEEME.txt@";
+			Publicar("LEEME.txt", "hola");
+			// Lista de un solo campo, y ejecutable que no se descarga: el programa sigue y no se baja nada más
+			// (la entrada «x», mal formada, para la actualización antes de reiniciar)
+			foreach (string strLista in new[] { "9.9", "9.9|http://www.softwarehouse.example/duty/Duty.exe" + strLeeme + "Docs|x" })
+			{
+				Publicar("Act_Duty.txt", strLista);
+				Assert.Equal(strMensajes, Actualizar(DialogResult.Yes));
+				Assert.Equal(lngPrograma, new FileInfo(strPrograma).Length);
+				Assert.False(File.Exists(clsFunciones.GetExecutionPath() + "Duty_Old.exe") || File.Exists(clsFunciones.GetExecutionPath() + "Docs/LEEME.txt"));
+			}
+			// Un fichero de la lista fuera de la carpeta del programa no se escribe
+			File.Copy(strPrograma, Path.Combine(strSitio, "duty", "Duty.exe"));
+			Publicar("Act_Duty.txt", "9.9|http://www.softwarehouse.example/duty/Duty.exe" + strLeeme + "..|x");
+			Assert.Equal(strMensajes, Actualizar(DialogResult.Yes));
+			File.Delete(clsFunciones.GetExecutionPath() + "Duty_Old.exe");
+			Assert.False(File.Exists(clsFunciones.GetExecutionPath() + "../LEEME.txt"));
+		}
+
+		[Fact]
 		public void DescargaUnFicheroDeLaLista()
 		{
 			Publicar("LEEME.txt", "hola");
