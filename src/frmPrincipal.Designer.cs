@@ -60,7 +60,7 @@ namespace Duty
             this.mnuEntradasFijas = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuIntroducirDatos = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuDiarioLaboral = new System.Windows.Forms.ToolStripMenuItem();
-            this.recursosToolStripMenuItem = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripMenuItem6 = new System.Windows.Forms.ToolStripSeparator();
             this.mnuRecursos = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuConsultarDatos = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuConsultarDiario = new System.Windows.Forms.ToolStripMenuItem();
@@ -202,7 +202,7 @@ namespace Duty
             // 
             this.mnuIntroducirDatos.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mnuDiarioLaboral,
-            this.recursosToolStripMenuItem,
+            this.toolStripMenuItem6,
             this.mnuRecursos});
             this.mnuIntroducirDatos.Name = "mnuIntroducirDatos";
             this.mnuIntroducirDatos.Size = new System.Drawing.Size(104, 20);
@@ -216,10 +216,10 @@ namespace Duty
             this.mnuDiarioLaboral.Text = "Diario Laboral";
             this.mnuDiarioLaboral.Click += new System.EventHandler(this.mnuIntroducirDatos_Click);
             // 
-            // recursosToolStripMenuItem
+            // toolStripMenuItem6
             // 
-            this.recursosToolStripMenuItem.Name = "recursosToolStripMenuItem";
-            this.recursosToolStripMenuItem.Size = new System.Drawing.Size(149, 6);
+            this.toolStripMenuItem6.Name = "toolStripMenuItem6";
+            this.toolStripMenuItem6.Size = new System.Drawing.Size(149, 6);
             // 
             // mnuRecursos
             // 
@@ -933,7 +933,7 @@ namespace Duty
         private System.Windows.Forms.ToolStripStatusLabel staAcercaDe;
         private System.Windows.Forms.ToolStripSeparator toolStripMenuItem3;
         private System.Windows.Forms.ToolStripMenuItem mnuEntradasFijas;
-        private System.Windows.Forms.ToolStripSeparator recursosToolStripMenuItem;
+        private System.Windows.Forms.ToolStripSeparator toolStripMenuItem6;
         private System.Windows.Forms.ToolStripMenuItem mnuRecursos;
         private System.Windows.Forms.ToolStripMenuItem mnuConsultarDiario;
         private System.Windows.Forms.ToolStripMenuItem mnuConsultarRecursos;
