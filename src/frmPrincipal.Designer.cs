@@ -214,7 +214,7 @@ namespace Duty
             this.mnuDiarioLaboral.Name = "mnuDiarioLaboral";
             this.mnuDiarioLaboral.Size = new System.Drawing.Size(152, 22);
             this.mnuDiarioLaboral.Text = "Diario Laboral";
-            this.mnuDiarioLaboral.Click += new System.EventHandler(this.mnuIntroducirDatos_Click);
+            this.mnuDiarioLaboral.Click += new System.EventHandler(this.mnuDiarioLaboral_Click);
             // 
             // toolStripMenuItem6
             // 

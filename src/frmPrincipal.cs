@@ -302,7 +302,7 @@ namespace Duty
             gobjAcercaDe.Dispose();
         }
         #region Introducir datos menú
-        private void mnuIntroducirDatos_Click(object sender, EventArgs e)
+        private void mnuDiarioLaboral_Click(object sender, EventArgs e)
         {
             gobjIntroducirDatos = new frmIntroducirDatos();
             gobjIntroducirDatos.LoadForm();

@@ -20,7 +20,7 @@ namespace Duty.Tests
 		{
 			clsFunciones.EjecutarSql("INSERT INTO Diario (IdUsuario, Fecha, Horas) VALUES (1, '2026-03-02', 5), (1, '2026-03-03', 6)");
 			int intFilas = -1;
-			var lstMensajes = Ayudante.Ejecutar(() => Ayudante.Pulsar(frmMenu, "mnuIntroducirDatos_Click"), DialogResult.OK,
+			var lstMensajes = Ayudante.Ejecutar(() => Ayudante.Pulsar(frmMenu, "mnuDiarioLaboral_Click"), DialogResult.OK,
 				f => ((frmIntroducirDatos)f).dtpFecha.Value = new DateTime(2026, 3, 2),
 				f => { intFilas = ((frmTabla)f).dtbDatos.Rows.Count; PruebasUsuarios.Nueva(f, "Horas", 0.0); },
 				f => { ((frmTabla)f).dtbDatos.Rows[1]["Horas"] = 2.0; ((frmTabla)f).cmdGuardar.PerformClick(); },
@@ -37,7 +37,7 @@ namespace Duty.Tests
 		public void DiarioDevuelveElFocoTrasGuardarYTrasUnRechazo()
 		{
 			bool bolFecha = false, bolFila = false;
-			Ayudante.Ejecutar(() => Ayudante.Pulsar(frmMenu, "mnuIntroducirDatos_Click"), DialogResult.OK,
+			Ayudante.Ejecutar(() => Ayudante.Pulsar(frmMenu, "mnuDiarioLaboral_Click"), DialogResult.OK,
 				f =>
 				{
 					frmIntroducirDatos frm = (frmIntroducirDatos)f;
