@@ -280,7 +280,7 @@ namespace Duty
 			}
 			try {
 				clsFunciones.GuardarTabla(dtbDatos, gstrTabla, gstrClave);
-			} catch (SqliteException exc) when (exc.SqliteErrorCode == 19) {
+			} catch (SqliteException exc) when (exc.SqliteErrorCode == SQLitePCL.raw.SQLITE_CONSTRAINT) {
 				// Restricción de la base de datos: un valor repetido
 				MessageBox.Show(clsFunciones.ObtenerTraduccion(362), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				return;
