@@ -222,7 +222,7 @@ namespace Duty
 		{
 			try
 			{
-				HttpWebRequest objPeticion = (HttpWebRequest)WebRequest.Create("http://www.softwarehouse.example/");
+				WebRequest objPeticion = WebRequest.Create("http://www.softwarehouse.example/");
 				objPeticion.Timeout = 5000;
 				objPeticion.GetResponse().Close();
 				return true;
