@@ -138,14 +138,14 @@ namespace Duty
 
 		private void cmdEjecutar_Click(System.Object sender, System.EventArgs e)
 		{
-			//Compactar la Basse de Datos situada en la carpeta de la aplicación
+			//Compactar la Base de Datos situada en la carpeta de la aplicación
 			try {
 				JRO.JetEngine Bd = new JRO.JetEngineClass();
 				string strEnvioDatosBd;
 				string strDevolverDatosBd;
 				strEnvioDatosBd = "Provider=Microsoft.Jet.OLEDB.4.0;" + "Data Source=" + System.Windows.Forms.Application.StartupPath + "\\BD\\" + clsFunciones.gtypAccesoDatos.gstrBaseDatos + ";Jet OLEDB:Database Password=" + clsFunciones.gtypAccesoDatos.gstrContrasena;
 				// The compacted copy goes next to the original, with "2" appended to the file name
-				// and the same password. For example, Tareas.mdb becomes Tareas.mdb2 and is later
+				// and the same password. For example, Tareas.db becomes Tareas.db2 and is later
 				// renamed back.
 				strDevolverDatosBd = "Provider=Microsoft.Jet.OLEDB.4.0;" + "Data Source=" + System.Windows.Forms.Application.StartupPath + "\\BD\\" + clsFunciones.gtypAccesoDatos.gstrBaseDatos + "2" + ";Jet OLEDB:Database Password=" + clsFunciones.gtypAccesoDatos.gstrContrasena;
 
